@@ -36,7 +36,7 @@ namespace CHN.Blazor.Pages
 		/// </summary>
 		private Dictionary<string, double> ReadExperimental()
 		{
-			var ret = new Dictionary<string, double>
+			return new Dictionary<string, double>
 			{
 				["C"] = MolForm.ToDouble(expC),
 				["H"] = MolForm.ToDouble(expH),
@@ -44,7 +44,6 @@ namespace CHN.Blazor.Pages
 				["F"] = MolForm.ToDouble(expF),
 				["S"] = MolForm.ToDouble(expS)
 			};
-			return ret;
 		}
 
 

@@ -13,7 +13,7 @@ namespace CHN.Blazor.Shared
             __builder.OpenElement(0, "input");
             // Added first so the explicit "class" and "value" that follow replace any same-named
             // entries.
-            __builder.AddMultipleAttributes(1, global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<global::System.Collections.Generic.IEnumerable<global::System.Collections.Generic.KeyValuePair<string, object>>>(base.AdditionalAttributes));
+            __builder.AddMultipleAttributes(1, base.AdditionalAttributes);
             __builder.AddAttribute(2, "class", base.CssClass);
             __builder.AddAttribute(3, "value", global::Microsoft.AspNetCore.Components.BindConverter.FormatValue(base.CurrentValueAsString, null));
             // Binding to "oninput" instead of "onchange" writes CurrentValueAsString on every
