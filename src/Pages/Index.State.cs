@@ -53,7 +53,7 @@ namespace CHN.Blazor.Pages
 			// below throws.
 			output = "";
 			var impurities = new List<Impurity>();
-			// An impurity is added only when its formula is filled, so ret holds one value per
+			// An impurity is added only when its formula is filled, so amounts holds one value per
 			// entry in impurities, in the same order.
 			if (!String.IsNullOrEmpty(imp1Form))
 			{
@@ -66,17 +66,17 @@ namespace CHN.Blazor.Pages
 
 			// Runs the search through Task.Run so the handler awaits it instead of blocking the
 			// render call directly.
-			var ret = await Task.Run(() => MolForm.Solve(sumFormula, ReadExperimental(), impurities));
+			var amounts = await Task.Run(() => MolForm.Solve(sumFormula, ReadExperimental(), impurities));
 			// Builds the combined formula from the base formula, the impurities and their best
 			// amounts, then parses it for the result report.
-			var formulaParsed = MolForm.Parse(MolForm.SumFormula(sumFormula, impurities, ret));
-			output = $"Analysis completed for {sumFormula} with Error: {MolForm.Error(MolForm.Deviation(formulaParsed), ReadExperimental())}.\nBest Values found: {String.Join(", ", ret)}\n";
+			var formulaParsed = MolForm.Parse(MolForm.SumFormula(sumFormula, impurities, amounts));
+			output = $"Analysis completed for {sumFormula} with Error: {MolForm.Error(MolForm.Deviation(formulaParsed), ReadExperimental())}.\nBest Values found: {String.Join(", ", amounts)}\n";
 			output += "Formula therefore is:\n" + sumFormula + " x ";
-			// Pairs ret[i] with impurities[i]; this relies on Solve returning one amount per
+			// Pairs amounts[i] with impurities[i]; this relies on Solve returning one amount per
 			// impurity in list order.
 			for (int i = 0; i < impurities.Count; i++)
 			{
-				output += $"{ret[i]} {impurities[i].formula} ";
+				output += $"{amounts[i]} {impurities[i].formula} ";
 			}
 			output += "\nFormula after parsing: " + formulaParsed + "\n";
 			output += "#########################################\n";
