@@ -70,7 +70,7 @@ namespace CHN.Blazor.Pages
 			// Builds the combined formula from the base formula, the impurities and their best
 			// amounts, then parses it for the result report.
 			var formulaParsed = MolForm.Parse(MolForm.SumFormula(sumFormula, impurities, amounts));
-			output = $"Analysis completed for {sumFormula} with Error: {MolForm.Error(MolForm.Deviation(formulaParsed), ReadExperimental())}.\nBest Values found: {String.Join(", ", amounts)}\n";
+			output = $"Analysis completed for {sumFormula} with Error: {MolForm.Error(MolForm.Composition(formulaParsed), ReadExperimental())}.\nBest Values found: {String.Join(", ", amounts)}\n";
 			output += "Formula therefore is:\n" + sumFormula + " x ";
 			// Pairs amounts[i] with impurities[i]; this relies on Solve returning one amount per
 			// impurity in list order.
@@ -80,12 +80,12 @@ namespace CHN.Blazor.Pages
 			}
 			output += "\nFormula after parsing: " + formulaParsed + "\n";
 			output += "#########################################\n";
-			foreach (var pair in MolForm.Deviation(formulaParsed))
+			foreach (var pair in MolForm.Composition(formulaParsed))
 			{
 				output += $"{pair.Key} [%]: {pair.Value}\n";
 			}
 			output += "#########################################\n";
-			foreach (var pair in MolForm.Deviation(MolForm.Deviation(formulaParsed), ReadExperimental()))
+			foreach (var pair in MolForm.Deviation(MolForm.Composition(formulaParsed), ReadExperimental()))
 			{
 				output += $"{pair.Key} [%]: {pair.Value} \n";
 			}

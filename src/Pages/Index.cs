@@ -56,7 +56,7 @@ namespace CHN.Blazor.Pages
             __builder.CloseElement();
             __builder.AddMarkupContent(18, "\r\n");
             // Shorter inputs are skipped, so one- and two-character formulas never reach
-            // MolForm.Parse, MolWeight or Deviation. Null and empty also stop here.
+            // MolForm.Parse, MolWeight or Composition. Null and empty also stop here.
             if (!String.IsNullOrEmpty(sumFormula) && sumFormula.Length > 2)
             {
                 __builder.AddMarkupContent(19, "\t\t");
@@ -72,9 +72,9 @@ namespace CHN.Blazor.Pages
                 __builder.AddMarkupContent(26, "\r\n\t\t");
                 __builder.OpenElement(27, "ul");
                 __builder.AddMarkupContent(28, "\r\n");
-                // Lists the theoretical percentage of each element as returned by Deviation for
+                // Lists the theoretical percentage of each element as returned by Composition for
                 // the formula alone.
-                foreach (var pair in MolForm.Deviation(sumFormula))
+                foreach (var pair in MolForm.Composition(sumFormula))
                 {
                     __builder.AddMarkupContent(29, "\t\t\t\t");
                     __builder.OpenElement(30, "li");
@@ -207,7 +207,7 @@ namespace CHN.Blazor.Pages
                 __builder.AddMarkupContent(105, "\t\t\t\t");
                 __builder.OpenElement(106, "ul");
                 __builder.AddMarkupContent(107, "\r\n");
-                foreach (var pair in MolForm.Deviation(MolForm.Deviation(sumFormula), ReadExperimental()))
+                foreach (var pair in MolForm.Deviation(MolForm.Composition(sumFormula), ReadExperimental()))
                 {
 
                     __builder.AddMarkupContent(108, "\t\t\t\t\t\t");

@@ -176,7 +176,7 @@ namespace CHN.Shared
 		/// <summary>
 		/// Mass percentage of each element of the formula, in its order, rounded to 3 decimals.
 		/// </summary>
-		public static Dictionary<string, double> Deviation(string formula)
+		public static Dictionary<string, double> Composition(string formula)
 		{
 			var counts = Count(formula);
 			double mass = Mass(counts);
@@ -245,7 +245,7 @@ namespace CHN.Shared
 					tried[i] = amounts[i][(int)(rest % amounts[i].Count)];
 					rest /= amounts[i].Count;
 				}
-				double error = Error(Deviation(Parse(SumFormula(formula, impurities, tried))), experimental);
+				double error = Error(Composition(Parse(SumFormula(formula, impurities, tried))), experimental);
 				if (best == null || error < bestError)
 				{
 					best = tried;

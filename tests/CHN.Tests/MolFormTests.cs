@@ -46,9 +46,9 @@ namespace CHN.Tests
 		public void DeviationComparesMeasuredElements()
 		{
 			var experimental = new Dictionary<string, double> { ["C"] = 90, ["H"] = 0, ["N"] = 1 };
-			var deviation = MolForm.Deviation(MolForm.Deviation("C6H6"), experimental);
+			var deviation = MolForm.Deviation(MolForm.Composition("C6H6"), experimental);
 			Assert.Equal(new Dictionary<string, double> { ["C"] = 2.257, ["N"] = 1 }, deviation);
-			Assert.Equal(System.Math.Sqrt(2.257 * 2.257 + 1), MolForm.Error(MolForm.Deviation("C6H6"), experimental));
+			Assert.Equal(System.Math.Sqrt(2.257 * 2.257 + 1), MolForm.Error(MolForm.Composition("C6H6"), experimental));
 		}
 
 		/// <summary>
@@ -59,11 +59,11 @@ namespace CHN.Tests
 		public void SolveSearchesRanges()
 		{
 			var water = new Impurity("H2O", 0, 0.3, 0.1);
-			Assert.Equal(new[] { 0.3 }, MolForm.Solve("C6H6", MolForm.Deviation("C6H6(H2O)0.3"), new List<Impurity> { water }));
+			Assert.Equal(new[] { 0.3 }, MolForm.Solve("C6H6", MolForm.Composition("C6H6(H2O)0.3"), new List<Impurity> { water }));
 			Assert.Equal(new[] { 0.0 }, MolForm.Solve("C6H6", new Dictionary<string, double>(), new List<Impurity> { water }));
-			Assert.Equal(new[] { 0.2 }, MolForm.Solve("C6H6", MolForm.Deviation("C6H6"), new List<Impurity> { new Impurity("H2O", 0.2, 1, 0) }));
+			Assert.Equal(new[] { 0.2 }, MolForm.Solve("C6H6", MolForm.Composition("C6H6"), new List<Impurity> { new Impurity("H2O", 0.2, 1, 0) }));
 			var both = new List<Impurity> { new Impurity("H2O", 0, 1, 0.1), new Impurity("CH2Cl2", 0, 1, 0.1) };
-			Assert.Equal(new[] { 0.5, 0.2 }, MolForm.Solve("C6H6", MolForm.Deviation("C6H6(H2O)0.5(CH2Cl2)0.2"), both));
+			Assert.Equal(new[] { 0.5, 0.2 }, MolForm.Solve("C6H6", MolForm.Composition("C6H6(H2O)0.5(CH2Cl2)0.2"), both));
 		}
 	}
 }
